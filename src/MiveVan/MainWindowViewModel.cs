@@ -1431,6 +1431,7 @@ namespace MiveVan
                             newName = newName + ".gif";
                             inkDrawingModel.ImagePath = this.outputPathList.Find(x => Path.GetFileName(x) == newName);
                         }
+                        inkDrawingModel.FirstImagePath = item.Path;
                         inkDrawingModel.Index = item.Index;
                         if (!inkDrawingModelList.Contains(inkDrawingModel))
                         {

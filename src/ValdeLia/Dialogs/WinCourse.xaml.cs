@@ -16,6 +16,21 @@ namespace ValdeLia.Dialogs
         {
             InitializeComponent();
             this.DataContext = new CourseViewModel();
+            // 视图模型的 DialogResult 交给窗口，窗口随之关闭；未给结果就关闭时算作未看完
+            ((CourseViewModel)DataContext).PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == "DialogResult")
+                {
+                    this.DialogResult = ((CourseViewModel)DataContext).DialogResult;
+                }
+            };
+            this.Closing += (s, e) =>
+            {
+                if (this.DialogResult == null)
+                {
+                    this.DialogResult = false;
+                }
+            };
         }
 
 
@@ -69,7 +84,7 @@ namespace ValdeLia.Dialogs
                 {
                     return new Commands<object>(obj =>
                     {
-                        // This sets the view model's DialogResult, not the window's.
+                        // The window passes this DialogResult on and closes.
                         this.DialogResult = true;
                     });
                 }

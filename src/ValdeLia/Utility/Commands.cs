@@ -1,0 +1,67 @@
+using System;
+using System.Windows.Input;
+
+namespace ValdeLia.Utility
+{
+    /// <summary>
+    /// 无参数命令；可执行状态由 CommandManager 重新查询
+    /// </summary>
+    public class Commands : ICommand
+    {
+        private readonly Action _Execute;
+        private readonly Func<bool> _CanExecute;
+
+        public Commands(Action execute, Func<bool> canExecute = null)
+        {
+            _Execute = execute;
+            _CanExecute = canExecute;
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return _CanExecute == null || _CanExecute();
+        }
+
+        public void Execute(object parameter)
+        {
+            _Execute();
+        }
+    }
+
+    /// <summary>
+    /// 带参数命令，参数按 T 传给执行方法
+    /// </summary>
+    public class Commands<T> : ICommand
+    {
+        private readonly Action<T> _Execute;
+        private readonly Func<bool> _CanExecute;
+
+        public Commands(Action<T> execute, Func<bool> canExecute = null)
+        {
+            _Execute = execute;
+            _CanExecute = canExecute;
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return _CanExecute == null || _CanExecute();
+        }
+
+        public void Execute(object parameter)
+        {
+            _Execute((T)parameter);
+        }
+    }
+}
