@@ -3,14 +3,11 @@
 namespace ScreenToGif.ImageUtil.Gif.Decoder
 {
     /// <summary>
-    /// GIF 文件头：签名/版本与逻辑屏幕宽高（自行解析文件前 13 字节，其余字段不用）。
+    /// GIF 文件头：签名与逻辑屏幕宽高（自行解析文件前 13 字节，其余字段不用）。
     /// </summary>
     public class GifFile
     {
         #region 属性
-
-        /// <summary>版本，如 "87a" 或 "89a"；不是 GIF 时为空串。</summary>
-        public string Version { get; private set; } = string.Empty;
 
         /// <summary>签名为 "GIF" 且文件头完整。</summary>
         public bool IsValid { get; private set; }
@@ -29,7 +26,6 @@ namespace ScreenToGif.ImageUtil.Gif.Decoder
             {
                 return gif;
             }
-            gif.Version = new string(new[] { (char)bytes[3], (char)bytes[4], (char)bytes[5] });
             // 逻辑屏幕描述符：宽、高为小端 16 位
             gif.LogicalScreenWidth = bytes[6] | (bytes[7] << 8);
             gif.LogicalScreenHeight = bytes[8] | (bytes[9] << 8);

@@ -2185,7 +2185,7 @@ namespace MiveVan
                     foreach (var frameInfo in selectCount)
                     {
                         var currentImg = frameInfo.Path.NonScaledSize();
-                        if (Math.Round(lastImage.Height, 0) != Math.Round(currentImg.Height, 0) &&
+                        if (Math.Round(lastImage.Height, 0) != Math.Round(currentImg.Height, 0) ||
                             Math.Round(lastImage.Width, 0) != Math.Round(currentImg.Width, 0))
                         {
                             batchHandle=false;
