@@ -28,6 +28,7 @@ namespace MiveVan
             FreeDrawingInkCanvas.DefaultDrawingAttributes.Color = vm.BrushColor;
             FreeDrawingInkCanvas.DefaultDrawingAttributes.Width = SliderButton.Value;
             FreeDrawingInkCanvas.DefaultDrawingAttributes.Height = SliderButton.Value;
+            SliderButton.ValueChanged += SliderButton_ValueChanged;
         }
 
         /// <summary>
