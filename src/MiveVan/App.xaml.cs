@@ -1,4 +1,6 @@
 using System.Windows;
+using System.Windows.Threading;
+using ValdeLia.Dialogs;
 
 namespace MiveVan
 {
@@ -7,5 +9,13 @@ namespace MiveVan
     /// </summary>
     public partial class App : Application
     {
+        /// <summary>
+        /// 视图模型以异常报告失败：提示其消息，程序继续运行
+        /// </summary>
+        private void App_DispatcherUnhandledException(object sender, DispatcherUnhandledExceptionEventArgs e)
+        {
+            WinTips.Ok("错误", "操作失败", e.Exception.Message, "Error");
+            e.Handled = true;
+        }
     }
 }

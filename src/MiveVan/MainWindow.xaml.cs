@@ -96,12 +96,12 @@ namespace MiveVan
         }
 
         /// <summary>
-        /// 单击列表中的一帧时切换到它；按住 Ctrl 或 Shift 多选时不切换
+        /// 单击列表中的一帧时切换到它；按住 Ctrl 或 Shift 多选、或拖选了多行时不切换
         /// </summary>
         private void FrameRow_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             var frame = ((DataGridRow)sender).Item as FrameInfo;
-            if (frame != null && Keyboard.Modifiers == ModifierKeys.None && frame.Index != vm.doWorkingIndex)
+            if (frame != null && Keyboard.Modifiers == ModifierKeys.None && FileDataGrid.SelectedItems.Count <= 1 && frame.Index != vm.doWorkingIndex)
             {
                 vm.ChangeImageCommand.Execute(frame.Index.ToString());
             }

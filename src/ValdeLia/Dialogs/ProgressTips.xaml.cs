@@ -172,5 +172,18 @@ namespace ValdeLia.Dialogs
         {
             this.Close();
         }
+
+        /// <summary>
+        /// 共享窗口只隐藏不关闭，下次 Show 仍可再显示；隐藏会结束 ShowDialog
+        /// </summary>
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            e.Cancel = true;
+            IsHidden = true;
+            this.Dispatcher.BeginInvoke(new Action(() =>
+            {
+                this.Hide();
+            }));
+        }
     }
 }
