@@ -328,7 +328,7 @@ namespace MiveVan
                 {
                     try
                     {
-                        string path = OutPath;
+                        string path = OutPath ?? "";
                         if (path.ToCharArray().Any(x => Path.GetInvalidPathChars().Contains(x)))
                             path = "";
 
@@ -822,6 +822,7 @@ namespace MiveVan
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -835,6 +836,7 @@ namespace MiveVan
                     case "PenMode":
                     default:
                         {
+                            win.FreeDrawingInkCanvas.MouseLeave -= FreeDrawingInkCanvas_MouseLeave;
                             win.FreeDrawingInkCanvas.MouseLeave += FreeDrawingInkCanvas_MouseLeave;
                             break;
                         }
@@ -851,6 +853,7 @@ namespace MiveVan
 
                             win.GeometryData.Data = inkDrawingModel.InkGeoGroup;
                             eventArgs.Handled = true;
+                            win.FreeDrawingInkCanvas.MouseLeave -= FreeDrawingInkCanvas_MouseLeave;
                             win.FreeDrawingInkCanvas.MouseLeave += FreeDrawingInkCanvas_MouseLeave;
                             break;
                         }
@@ -869,6 +872,7 @@ namespace MiveVan
                                 inkDrawingModel.InkPointList.Add(firstPoint);
                             }
 
+                            win.FreeDrawingInkCanvas.MouseLeave -= FreeDrawingInkCanvas_MouseLeave;
                             win.FreeDrawingInkCanvas.MouseLeave += FreeDrawingInkCanvas_MouseLeave;
                             break;
                         }
@@ -1399,6 +1403,7 @@ namespace MiveVan
 
                     if (project.Frames.Count == 0)
                     {
+                        ProgressTips.Hidden();
                         WinTips.Ok("添加失败", "添加图片失败", "添加图片失败", "Error");
                         return;
                     }
@@ -1427,7 +1432,8 @@ namespace MiveVan
                         else
                         {
                             //动图
-                            var newName = item.Name.Split('-')[0];
+                            var parts = item.Name.Split('-');
+                            var newName = string.Join("-", parts, 0, parts.Length - 4);
                             newName = newName + ".gif";
                             inkDrawingModel.ImagePath = this.outputPathList.Find(x => Path.GetFileName(x) == newName);
                         }
@@ -1479,6 +1485,7 @@ namespace MiveVan
                     {
                         //在没图-确定的情况下没删除空项目,崩溃
                         project.ReleaseMutex();
+                        ProgressTips.Hidden();
                         return;
                     }
 
@@ -1595,7 +1602,8 @@ namespace MiveVan
                         else
                         {
                             //动图
-                            var newName=item.Name.Split('-')[0];
+                            var parts = item.Name.Split('-');
+                            var newName = string.Join("-", parts, 0, parts.Length - 4);
                             newName = newName + ".gif";
                             inkDrawingModel.ImagePath = this.outputPathList.Find(x => Path.GetFileName(x) == newName);
                         }
@@ -2101,6 +2109,7 @@ namespace MiveVan
             {
                 IsWorking = true;
                 IsReady = false;
+                this.success = false;
                 // This is the render factor for a zoomed-out view. At Zoom 0.5 the mask is
                 // rendered at 2× to get back to image size.
                 var scale = 1 / this.win.ZoomBoxControl.Zoom;
@@ -2384,7 +2393,7 @@ namespace MiveVan
                     ActionPublisher.Singleton.OnIsVIPExpire();
                 }
 
-                string filePath = OutPath;
+                string filePath = OutPath ?? "";
                 // A path with invalid characters is dropped, so the dialog falls back to the
                 // desktop.
                 if (filePath.ToCharArray().Any(x => Path.GetInvalidPathChars().Contains(x)))
@@ -2418,9 +2427,9 @@ namespace MiveVan
                 string dir = "";
                 
                 
-                // The selected row is shown first. SelectedItem must not be null here.
+                // The selected row, if any, is shown first.
                 var selctedFrame= (FrameInfo)win.FileDataGrid.SelectedItem;
-                if (selctedFrame.Index != doWorkingIndex)
+                if (selctedFrame != null && selctedFrame.Index != doWorkingIndex)
                 {
                     ChangeImages(string.Format("{0}", selctedFrame.Index));
                 }
